@@ -1,0 +1,8 @@
+namespace MultiMediaManagement
+{
+    public class UserInfo
+    {
+        public string strUser;
+        public string strPwd;
+    }
+}
