@@ -24,6 +24,11 @@ namespace MultiMediaManagement
         List<FtpFlieInfo> UpgradeFilesList = new List<FtpFlieInfo>();
         private string appfolder = Environment.CurrentDirectory;
         /// <summary>
+        /// Address the search is sent to: [NETWORK] SEARCH_IP in the ini, a site's LAN broadcast
+        /// address.
+        /// </summary>
+        private string strSearchIP = CommInfo.BROADCAST_IP;
+        /// <summary>
         /// bSearch and bUpdate keep searches and upgrades apart; each handler refuses to start
         /// while either one is set.
         /// </summary>
@@ -160,6 +165,7 @@ namespace MultiMediaManagement
             ftpserver.ftpuser = iniFile.ReadIniFile("FTP_SERVER", "FTP_USER", "", filepath, 400);
             ftpserver.ftppwd = iniFile.ReadIniFile("FTP_SERVER", "FTP_PWD", "", filepath, 400);
             ftpserver.setuserinfo();
+            strSearchIP = iniFile.ReadIniFile("NETWORK", "SEARCH_IP", CommInfo.BROADCAST_IP, filepath, 400);
         }
 
         /// <summary>
@@ -698,7 +704,7 @@ namespace MultiMediaManagement
             // Zeroing first is what pads each field. buf is shared with the search and
             // rolling-text builders, so without this, bytes of an earlier, longer message would
             // stay inside the fixed fields.
-            Array.Fill(buf,(byte)0);
+            Array.Clear(buf, 0, buf.Length);
             buf[0] = (byte)msg;
             buf[1] = (byte)type;
             Array.Copy(ftpurl,0,buf,2, ftpurl.Length);           
@@ -1067,7 +1073,7 @@ namespace MultiMediaManagement
             int offset = buildsendbuf(ref buf);
  
             //发送搜素包
-            udp.ProcessSendData(buf,offset,@"255.255.255.255");
+            udp.ProcessSendData(buf,offset,strSearchIP);
             udp.setMsgCode(MSG_CODE.MSG_SEARCH);
             udp.resetTimeoutVal();
             GUIUpdateEventArgs eventarg = new GUIUpdateEventArgs();
@@ -1262,7 +1268,7 @@ namespace MultiMediaManagement
 
             // Zeroing keeps a longer earlier message from trailing after the text, though only len
             // bytes are sent.
-            Array.Fill(buf, (byte)0);
+            Array.Clear(buf, 0, buf.Length);
             buf[0] = (int)MSG_CODE.MSG_ROLLTXT;
             byte[] resname1 = System.Text.Encoding.UTF8.GetBytes(strRoll);
             Array.Copy(resname1, 0, buf, 1, resname1.Length);

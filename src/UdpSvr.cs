@@ -91,6 +91,8 @@ namespace MultiMediaManagement
                 //监视一个端口
                 udpclient = new UdpClient(CommInfo.Port);
             }
+            //允许发往子网广播地址
+            udpclient.EnableBroadcast = true;
 
             // 设置TTL值
             udpclient.Client.SetSocketOption(SocketOptionLevel.Socket, SocketOptionName.IpTimeToLive, true);
@@ -305,7 +307,7 @@ namespace MultiMediaManagement
         }
         public bool ProcessSendData(byte[] sndbuf, int len, string strIPAddress)
         {
-            Array.Fill(sendbuf, (byte)0);
+            Array.Clear(sendbuf, 0, sendbuf.Length);
             int headerlen = FillFixHeader(len);
             Array.Copy(sndbuf, 0, sendbuf, headerlen, len);
             headerlen += len;
@@ -642,7 +644,7 @@ namespace MultiMediaManagement
             //遍历文件状态，发送升级信息 
             foreach (var item in downloadfilelist)
             {
-                Array.Fill(buf, (byte)0);
+                Array.Clear(buf, 0, buf.Length);
                 if (item.ftp_status == FTP_STATUS.FTP_NORUN && item.type != FTP_FILE_TYPE.FFT_CFG)
                 {
                     strUpdateFileName = item.strFileName;

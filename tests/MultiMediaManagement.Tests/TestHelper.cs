@@ -1,0 +1,127 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+[assembly: CollectionBehavior(DisableTestParallelization = true)]
+
+namespace MultiMediaManagement.Tests
+{
+    /// <summary>
+    /// Starts MainFrm as Program does, in a working folder of its own holding a copy of the
+    /// shipped Config\FTP_SERVER_INFO.ini (MainFrm reads it from the current directory), and
+    /// closes it and its UdpSvr afterwards. Message boxes are closed by a WinForms timer and
+    /// their texts kept in Messages.
+    /// </summary>
+    public class TestHelper : IDisposable
+    {
+        public readonly string Folder;
+        public readonly string IniPath;
+        public readonly List<string> Messages = new List<string>();
+        public MainFrm Frm;
+        private readonly string oldDir = Environment.CurrentDirectory;
+        private readonly System.Windows.Forms.Timer boxCloser = new System.Windows.Forms.Timer();
+
+        public TestHelper(bool login = true)
+        {
+            Folder = Path.Combine(Path.GetTempPath(), "mmm-test-" + Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(Folder, "Config"));
+            IniPath = Path.Combine(Folder, "Config", "FTP_SERVER_INFO.ini");
+            string shipped = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Config", "FTP_SERVER_INFO.ini");
+            File.Copy(shipped, IniPath);
+            Environment.CurrentDirectory = Folder;
+            boxCloser.Interval = 200;
+            boxCloser.Tick += CloseBoxes;
+            boxCloser.Start();
+            Frm = new MainFrm();
+            IntPtr h = Frm.Handle;//BeginInvoke from UdpSvr needs the handle
+            if (login)
+            {
+                Frm.setLoginFlag(true);
+                Frm.InitLogin();
+            }
+        }
+
+        private void CloseBoxes(object sender, EventArgs e)
+        {
+            foreach (Form f in new List<Form>(Application.OpenForms.Count > 0 ? ToList(Application.OpenForms) : new List<Form>()))
+            {
+                if (f.GetType().Name != "MessageBoxForm")
+                    continue;
+                Messages.Add((string)Field(f, "msgbox_text"));
+                f.Close();
+            }
+        }
+
+        private static List<Form> ToList(FormCollection forms)
+        {
+            List<Form> list = new List<Form>();
+            foreach (Form f in forms)
+                list.Add(f);
+            return list;
+        }
+
+        public static object Field(object obj, string name)
+        {
+            return obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).GetValue(obj);
+        }
+
+        public static void SetField(object obj, string name, object value)
+        {
+            obj.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).SetValue(obj, value);
+        }
+
+        public static object Call(object obj, string name, params object[] args)
+        {
+            return obj.GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.Instance).Invoke(obj, args);
+        }
+
+        //点击窗体上的按钮处理函数
+        public static void Click(object frm, string handler)
+        {
+            Call(frm, handler, null, EventArgs.Empty);
+        }
+
+        public UdpSvr Udp { get { return (UdpSvr)Field(Frm, "udp"); } }
+
+        public ListBox Log { get { return (ListBox)Field(Frm, "listBoxLog"); } }
+
+        public DataGridView Grid { get { return (DataGridView)Field(Frm, "dtGrdViewDevices"); } }
+
+        public bool Logged(string text)
+        {
+            foreach (object item in Log.Items)
+                if (item.ToString().Contains(text))
+                    return true;
+            return false;
+        }
+
+        //处理消息，直到条件成立或超时
+        public static bool Pump(Func<bool> until, int ms = 5000)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!until())
+            {
+                if (DateTime.Now > end)
+                    return false;
+                Application.DoEvents();
+                Thread.Sleep(20);
+            }
+            return true;
+        }
+
+        public void Dispose()
+        {
+            boxCloser.Stop();
+            Udp.setMsgCode(MSG_CODE.MSG_NODEF);//定时器不再回调已关闭的窗体
+            Frm.MainFrm_FormClosing(null, null);
+            Pump(() => false, 400);
+            Frm.Dispose();
+            Environment.CurrentDirectory = oldDir;
+            try { Directory.Delete(Folder, true); } catch (IOException) { }
+        }
+    }
+}
