@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
@@ -83,6 +84,24 @@ namespace MultiMediaManagement.Tests
         public static void Click(object frm, string handler)
         {
             Call(frm, handler, null, EventArgs.Empty);
+        }
+
+        //按协议组帧：0x4C 0x44 0x01，4 字节长度（代码字节及其后内容），代码，内容
+        public static byte[] Frame(MSG_CODE code, params byte[] payload)
+        {
+            byte[] data = new byte[8 + payload.Length];
+            data[0] = 0x4C; data[1] = 0x44; data[2] = 0x01;
+            data[6] = (byte)(payload.Length + 1);
+            data[5] = (byte)((payload.Length + 1) >> 8);
+            data[7] = (byte)code;
+            Array.Copy(payload, 0, data, 8, payload.Length);
+            return data;
+        }
+
+        //设备应答，交给 UdpSvr 的接收处理，与接收线程相同
+        public void Answer(string ip, MSG_CODE code, params byte[] payload)
+        {
+            Udp.handleRecvData(Frame(code, payload), new IPEndPoint(IPAddress.Parse(ip), CommInfo.PeerPort));
         }
 
         public UdpSvr Udp { get { return (UdpSvr)Field(Frm, "udp"); } }

@@ -1,0 +1,85 @@
+#!/usr/bin/env python3
+"""Stand-in for an elevator multimedia display unit (a device, not rebuilt here).
+
+It answers the unit's side of the program's UDP protocol on port 9101, from the bytes it
+receives: a frame is 0x4C 0x44, version 0x01, a 4-byte big-endian length counting the code byte
+and what follows, the code byte, the payload. Codes are MultiMediaManagement.MSG_CODE's values.
+It prints a line for each frame it handles.
+"""
+import argparse
+import socket
+import struct
+
+PORT = 9101
+MSG_SEARCH, MSG_SEARCH_RESP = 0x01, 0x02
+
+
+def frame(code, payload=b""):
+    return bytes([0x4C, 0x44, 0x01]) + struct.pack(">I", len(payload) + 1) + bytes([code]) + payload
+
+
+def field(text, width):
+    return text.encode("utf-8")[:width].ljust(width, b"\0")
+
+
+def text(data):
+    return data.split(b"\0", 1)[0].decode("utf-8", "replace")
+
+
+class Unit:
+    def __init__(self, args):
+        self.args = args
+        self.sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
+        self.sock.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
+        self.sock.bind(("0.0.0.0", PORT))
+
+    def log(self, line):
+        print("[%s] %s" % (self.args.name, line), flush=True)
+
+    def answer(self, peer, code, payload=b""):
+        self.sock.sendto(frame(code, payload), (peer[0], PORT))
+
+    def on_search(self, peer, payload):
+        a = self.args
+        mac = bytes(int(x, 16) for x in a.mac.split(":"))
+        body = (mac + field(a.name, 30) + field(a.ip, 15) + field(a.mask, 15) + field(a.gateway, 15)
+                + field(a.dns1, 15) + field(a.dns2, 15) + bytes([1 if a.static else 0])
+                + field(a.equip, 32) + field(a.ver, 10))
+        self.answer(peer, MSG_SEARCH_RESP, body)
+        self.log("search from %s: answered %s %s %s %s" % (peer[0], a.equip, a.mac, a.ip, a.ver))
+
+    def run(self):
+        handlers = {MSG_SEARCH: self.on_search}
+        self.log("listening on udp %d" % PORT)
+        while True:
+            data, peer = self.sock.recvfrom(2048)
+            if len(data) < 8 or data[0] != 0x4C or data[1] != 0x44:
+                self.log("ignored %d bytes from %s: not a frame" % (len(data), peer[0]))
+                continue
+            length = struct.unpack(">I", data[3:7])[0]
+            code, payload = data[7], data[8:7 + length]
+            handler = handlers.get(code)
+            if handler is None:
+                self.log("code 0x%02X from %s: ignored" % (code, peer[0]))
+            else:
+                handler(peer, payload)
+
+
+def main():
+    p = argparse.ArgumentParser(description=__doc__.splitlines()[0])
+    p.add_argument("--name", default="unit")
+    p.add_argument("--mac", default="02:00:00:00:00:01")
+    p.add_argument("--equip", default="EQ0001")
+    p.add_argument("--ver", default="V1.0.0")
+    p.add_argument("--ip", default="127.0.0.1")
+    p.add_argument("--mask", default="255.255.255.0")
+    p.add_argument("--gateway", default="")
+    p.add_argument("--dns1", default="")
+    p.add_argument("--dns2", default="")
+    p.add_argument("--static", action="store_true")
+    p.add_argument("--store", default=".", help="storage folder for downloaded files")
+    Unit(p.parse_args()).run()
+
+
+if __name__ == "__main__":
+    main()
