@@ -4,14 +4,6 @@ using System.Windows.Forms;
 
 namespace MultiMediaManagement
 {
-    public class CfgFrm : Form
-    {
-        public void initftpinfo(FTPServerInfo ftpinfo, List<FtpFlieInfo> filelist, Config cfg) { }
-    }
-    public class ftpCfgFrm : Form
-    {
-        public void initftpinfo(FTPServerInfo ftpinfo) { }
-    }
     public class UserFrm : Form
     {
         public UserFrm(UserInfo user) { }

@@ -7,11 +7,20 @@ and what follows, the code byte, the payload. Codes are MultiMediaManagement.MSG
 It prints a line for each frame it handles.
 """
 import argparse
+import ftplib
+import os
 import socket
 import struct
+from urllib.parse import urlparse
 
 PORT = 9101
 MSG_SEARCH, MSG_SEARCH_RESP = 0x01, 0x02
+MSG_ROLLTXT, MSG_ROLLTXT_RESP = 0x17, 0x18
+MSG_APP_UPDATA, MSG_APP_UPDATA_RESP = 0x51, 0x52
+MSG_RES_UPDATA, MSG_RES_UPDATA_RESP = 0x61, 0x62
+MSG_RES_UPDATA_END = 0x80
+# upgrade request after its code: file type (1), FTP URL (100), file name (30), user (10), password (10)
+UPGRADE_FIELDS = ((1, 101), (101, 131), (131, 141), (141, 151))
 
 
 def frame(code, payload=b""):
@@ -32,6 +41,7 @@ class Unit:
         self.sock = socket.socket(socket.AF_INET, socket.SOCK_DGRAM)
         self.sock.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
         self.sock.bind(("0.0.0.0", PORT))
+        self.rolltext = ""
 
     def log(self, line):
         print("[%s] %s" % (self.args.name, line), flush=True)
@@ -48,8 +58,49 @@ class Unit:
         self.answer(peer, MSG_SEARCH_RESP, body)
         self.log("search from %s: answered %s %s %s %s" % (peer[0], a.equip, a.mac, a.ip, a.ver))
 
+    def on_rolltext(self, peer, payload):
+        self.rolltext = payload.decode("utf-8", "replace")
+        self.answer(peer, MSG_ROLLTXT_RESP, b"\0")
+        self.log("rolling text: %s" % self.rolltext)
+
+    def download(self, url, name, user, pwd):
+        """Fetches the file into the storage folder: 0 done, 1 download failed, 2 no server or login."""
+        target = urlparse(url)
+        try:
+            ftp = ftplib.FTP(target.hostname, timeout=10)
+            ftp.login(user, pwd)
+        except (OSError, ftplib.Error) as e:
+            self.log("FTP %s unreachable or login refused: %s" % (target.hostname, e))
+            return 2
+        path = os.path.join(self.args.store, name)
+        try:
+            ftp.cwd(target.path or "/")
+            with open(path, "wb") as f:
+                ftp.retrbinary("RETR " + name, f.write)
+            return 0
+        except (OSError, ftplib.Error) as e:
+            if os.path.exists(path):
+                os.remove(path)
+            self.log("download of %s/%s failed: %s" % (url, name, e))
+            return 1
+        finally:
+            ftp.close()
+
+    def on_upgrade(self, peer, payload, resp):
+        ftype = payload[0]
+        url, name, user, pwd = (text(payload[a:b]) for a, b in UPGRADE_FIELDS)
+        err = self.download(url, name, user, pwd)
+        self.answer(peer, resp, bytes([err]))
+        self.log("upgrade type %d %s/%s: error %d" % (ftype, url, name, err))
+
     def run(self):
-        handlers = {MSG_SEARCH: self.on_search}
+        handlers = {
+            MSG_SEARCH: self.on_search,
+            MSG_RES_UPDATA: lambda peer, p: self.on_upgrade(peer, p, MSG_RES_UPDATA_RESP),
+            MSG_APP_UPDATA: lambda peer, p: self.on_upgrade(peer, p, MSG_APP_UPDATA_RESP),
+            MSG_RES_UPDATA_END: lambda peer, p: self.log("resource upgrade ended: restart"),
+            MSG_ROLLTXT: self.on_rolltext,
+        }
         self.log("listening on udp %d" % PORT)
         while True:
             data, peer = self.sock.recvfrom(2048)

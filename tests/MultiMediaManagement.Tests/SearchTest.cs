@@ -27,13 +27,15 @@ namespace MultiMediaManagement.Tests
             Array.Copy(b, 0, p, offset, b.Length);
         }
 
-        //搜索并列出两台设备
+        //搜索并列出两台设备，搜索超时结束
         internal static void SearchTwoUnits(TestHelper t)
         {
             TestHelper.Click(t.Frm, "btnSearch_Click");
             t.Answer("127.0.0.1", MSG_CODE.MSG_SEARCH_RESP, LongReply("电梯1号", "127.0.0.2", "EQ-1", "V1.0.1", 2));
             t.Answer("127.0.0.1", MSG_CODE.MSG_SEARCH_RESP, LongReply("电梯2号", "127.0.0.3", "EQ-2", "V1.0.2", 3));
             Assert.True(TestHelper.Pump(() => t.Grid.Rows.Count == 2));
+            TestHelper.SetField(t.Udp, "timerCnt", CommInfo.MAX_TIMER_COUNT - 1);
+            Assert.True(TestHelper.Pump(() => !(bool)TestHelper.Field(t.Frm, "bSearch"), 3000));
         }
 
         [Fact]

@@ -104,6 +104,18 @@ namespace MultiMediaManagement.Tests
             Udp.handleRecvData(Frame(code, payload), new IPEndPoint(IPAddress.Parse(ip), CommInfo.PeerPort));
         }
 
+        //UdpSvr 最后发送的数据帧，及正在处理的设备的地址（remoteIEP 也被接收线程改写）
+        public byte[] Sent { get { return (byte[])Field(Udp, "sendbuf"); } }
+
+        public string SentTo
+        {
+            get
+            {
+                UdpClientInfo dev = (UdpClientInfo)Field(Udp, "dev");
+                return dev == null ? null : dev.strClientIP;
+            }
+        }
+
         public UdpSvr Udp { get { return (UdpSvr)Field(Frm, "udp"); } }
 
         public ListBox Log { get { return (ListBox)Field(Frm, "listBoxLog"); } }
