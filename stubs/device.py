@@ -15,6 +15,12 @@ from urllib.parse import urlparse
 
 PORT = 9101
 MSG_SEARCH, MSG_SEARCH_RESP = 0x01, 0x02
+MSG_PARAM, MSG_PARAM_RESP, MSG_REBOOT = 0x03, 0x04, 0x05
+# one-value settings: request code -> (setting, answer code)
+SETTINGS = {0x15: ("backlight", 0x16), 0x11: ("volume", 0x12), 0x13: ("OPB type", 0x14),
+            0x19: ("screen saving", 0x1A), 0x1B: ("demo mode", 0x1C), 0x1D: ("floor display mode", 0x1E)}
+MSG_SET_FLOOR_MAP, MSG_FLOOR_MAP_RESP = 0x1F, 0x20
+FLOOR_TEXT_LEN = 3  # a floor: index (1), COP floor, user floor, extended picture (3 each)
 MSG_ROLLTXT, MSG_ROLLTXT_RESP = 0x17, 0x18
 MSG_APP_UPDATA, MSG_APP_UPDATA_RESP = 0x51, 0x52
 MSG_RES_UPDATA, MSG_RES_UPDATA_RESP = 0x61, 0x62
@@ -42,6 +48,8 @@ class Unit:
         self.sock.setsockopt(socket.SOL_SOCKET, socket.SO_REUSEADDR, 1)
         self.sock.bind(("0.0.0.0", PORT))
         self.rolltext = ""
+        self.settings = {}
+        self.floors = []
 
     def log(self, line):
         print("[%s] %s" % (self.args.name, line), flush=True)
@@ -57,6 +65,30 @@ class Unit:
                 + field(a.equip, 32) + field(a.ver, 10))
         self.answer(peer, MSG_SEARCH_RESP, body)
         self.log("search from %s: answered %s %s %s %s" % (peer[0], a.equip, a.mac, a.ip, a.ver))
+
+    def on_param(self, peer, payload):
+        a = self.args
+        equip = text(payload[0:32])
+        a.ip, a.mask, a.gateway, a.dns1, a.dns2 = (text(payload[32 + i * 15:47 + i * 15]) for i in range(5))
+        self.answer(peer, MSG_PARAM_RESP, b"\0")
+        self.log("network settings for %s: ip %s mask %s gateway %s dns %s %s"
+                 % (equip, a.ip, a.mask, a.gateway, a.dns1, a.dns2))
+
+    def on_setting(self, peer, payload, code):
+        name, resp = SETTINGS[code]
+        self.settings[name] = payload[0]
+        self.answer(peer, resp, b"\0")
+        self.log("%s set to %d" % (name, payload[0]))
+
+    def on_floor_map(self, peer, payload):
+        size = 1 + 3 * FLOOR_TEXT_LEN
+        self.floors = []
+        for i in range(payload[0]):
+            item = payload[1 + i * size:1 + (i + 1) * size]
+            self.floors.append((item[0],) + tuple(text(item[1 + j * FLOOR_TEXT_LEN:1 + (j + 1) * FLOOR_TEXT_LEN])
+                                                  for j in range(3)))
+        self.answer(peer, MSG_FLOOR_MAP_RESP, b"\0")
+        self.log("floor table of %d floors: %s" % (len(self.floors), self.floors))
 
     def on_rolltext(self, peer, payload):
         self.rolltext = payload.decode("utf-8", "replace")
@@ -100,7 +132,12 @@ class Unit:
             MSG_APP_UPDATA: lambda peer, p: self.on_upgrade(peer, p, MSG_APP_UPDATA_RESP),
             MSG_RES_UPDATA_END: lambda peer, p: self.log("resource upgrade ended: restart"),
             MSG_ROLLTXT: self.on_rolltext,
+            MSG_PARAM: self.on_param,
+            MSG_REBOOT: lambda peer, p: self.log("restart requested by %s" % peer[0]),
+            MSG_SET_FLOOR_MAP: self.on_floor_map,
         }
+        for code in SETTINGS:
+            handlers[code] = lambda peer, p, code=code: self.on_setting(peer, p, code)
         self.log("listening on udp %d" % PORT)
         while True:
             data, peer = self.sock.recvfrom(2048)

@@ -7,11 +7,6 @@ namespace MultiMediaManagement.Tests
 {
     public class FileConfigTest
     {
-        private static T Ctl<T>(Form frm, string name) where T : Control
-        {
-            return (T)frm.Controls.Find(name, true)[0];
-        }
-
         [Fact]
         public void FileConfigListsTheTypeFoldersAndRefillsTheSameList()
         {
@@ -29,17 +24,17 @@ namespace MultiMediaManagement.Tests
                 CfgFrm frm = new CfgFrm();
                 ftpserver.ftpSvrfolder = Path.Combine(t.Folder, "missing");
                 frm.initftpinfo(ftpserver, files, cfg);
-                Assert.Contains("不存在", Ctl<Label>(frm, "lbInfo").Text);
-                Assert.Empty(Ctl<ListView>(frm, "lvFiles").Items);
+                Assert.Contains("不存在", TestHelper.Ctl<Label>(frm, "lbInfo").Text);
+                Assert.Empty(TestHelper.Ctl<ListView>(frm, "lvFiles").Items);
 
                 ftpserver.ftpSvrfolder = root;
                 files.Add(new FtpFlieInfo { strFileName = "b.jpg", type = FTP_FILE_TYPE.FFT_PICTURE });
                 frm.initftpinfo(ftpserver, files, cfg);
-                ListView lv = Ctl<ListView>(frm, "lvFiles");
+                ListView lv = TestHelper.Ctl<ListView>(frm, "lvFiles");
                 Assert.Equal(new[] { "x.img", "a.mp4", "b.jpg" }, new List<ListViewItem>(Cast(lv.Items)).ConvertAll(i => i.Text));
                 Assert.Equal(new[] { false, false, true }, new List<ListViewItem>(Cast(lv.Items)).ConvertAll(i => i.Checked));
                 lv.Items[1].Checked = true;
-                Ctl<TextBox>(frm, "txtRollText").Text = "欢迎光临";
+                TestHelper.Ctl<TextBox>(frm, "txtRollText").Text = "欢迎光临";
                 TestHelper.Click(frm, "btnOK_Click");
 
                 Assert.Same(files, TestHelper.Field(t.Frm, "UpgradeFilesList"));
@@ -65,18 +60,18 @@ namespace MultiMediaManagement.Tests
                 FTPServerInfo ftpserver = (FTPServerInfo)TestHelper.Field(t.Frm, "ftpserver");
                 ftpCfgFrm frm = new ftpCfgFrm();
                 frm.initftpinfo(ftpserver);
-                Assert.Equal("ftpuser", Ctl<TextBox>(frm, "txtFtpUser").Text);
-                Ctl<TextBox>(frm, "txtFtpIP").Text = "10.9.0.1";
-                Ctl<TextBox>(frm, "txtFtpFolder").Text = " ";
+                Assert.Equal("ftpuser", TestHelper.Ctl<TextBox>(frm, "txtFtpUser").Text);
+                TestHelper.Ctl<TextBox>(frm, "txtFtpIP").Text = "10.9.0.1";
+                TestHelper.Ctl<TextBox>(frm, "txtFtpFolder").Text = " ";
                 TestHelper.Click(frm, "btnSave_Click");
                 Assert.Contains("FTP 参数不能为空！", t.Messages);
-                Ctl<TextBox>(frm, "txtFtpFolder").Text = "/srv/ftp";
-                Ctl<TextBox>(frm, "txtFtpPwd").Text = "密码12345";
+                TestHelper.Ctl<TextBox>(frm, "txtFtpFolder").Text = "/srv/ftp";
+                TestHelper.Ctl<TextBox>(frm, "txtFtpPwd").Text = "密码12345";
                 TestHelper.Click(frm, "btnSave_Click");
                 Assert.Contains("FTP 用户名或密码不能超过10个字节！", t.Messages);
                 Assert.Equal("127.0.0.1", ftpserver.IPAddress);
 
-                Ctl<TextBox>(frm, "txtFtpPwd").Text = "密码123";
+                TestHelper.Ctl<TextBox>(frm, "txtFtpPwd").Text = "密码123";
                 TestHelper.Click(frm, "btnSave_Click");
                 Assert.Equal(9, ftpserver.pwd.Length);
                 ftpserver.IPAddress = ftpserver.ftpSvrfolder = ftpserver.ftppwd = null;

@@ -25,6 +25,9 @@ namespace MultiMediaManagement.Tests
         public MainFrm Frm;
         private readonly string oldDir = Environment.CurrentDirectory;
         private readonly System.Windows.Forms.Timer boxCloser = new System.Windows.Forms.Timer();
+        private readonly System.Windows.Forms.Timer dialogRunner = new System.Windows.Forms.Timer();
+        private Action<Form> inDialog;
+        private Exception dialogError;
 
         public TestHelper(bool login = true)
         {
@@ -37,6 +40,8 @@ namespace MultiMediaManagement.Tests
             boxCloser.Interval = 200;
             boxCloser.Tick += CloseBoxes;
             boxCloser.Start();
+            dialogRunner.Interval = 200;
+            dialogRunner.Tick += RunInDialog;
             Frm = new MainFrm();
             IntPtr h = Frm.Handle;//BeginInvoke from UdpSvr needs the handle
             if (login)
@@ -48,13 +53,49 @@ namespace MultiMediaManagement.Tests
 
         private void CloseBoxes(object sender, EventArgs e)
         {
-            foreach (Form f in new List<Form>(Application.OpenForms.Count > 0 ? ToList(Application.OpenForms) : new List<Form>()))
+            foreach (Form f in ToList(Application.OpenForms))
             {
                 if (f.GetType().Name != "MessageBoxForm")
                     continue;
                 Messages.Add((string)Field(f, "msgbox_text"));
                 f.Close();
             }
+        }
+
+        /// <summary>
+        /// Calls open, which shows a modal dialog; inside runs on that dialog from a timer, then
+        /// the dialog is closed.
+        /// </summary>
+        public void WithDialog(Action open, Action<Form> inside)
+        {
+            inDialog = inside;
+            dialogError = null;
+            dialogRunner.Start();
+            open();
+            dialogRunner.Stop();
+            if (dialogError != null)
+                throw new Exception("in dialog", dialogError);
+            Assert.Null(inDialog);
+        }
+
+        private void RunInDialog(object sender, EventArgs e)
+        {
+            foreach (Form f in ToList(Application.OpenForms))
+            {
+                if (!f.Modal || f.GetType().Name == "MessageBoxForm" || inDialog == null)
+                    continue;
+                Action<Form> inside = inDialog;
+                inDialog = null;
+                try { inside(f); }
+                catch (Exception ex) { dialogError = ex; }
+                f.Close();
+                return;
+            }
+        }
+
+        public static T Ctl<T>(Form frm, string name) where T : Control
+        {
+            return (T)frm.Controls.Find(name, true)[0];
         }
 
         private static List<Form> ToList(FormCollection forms)
@@ -147,6 +188,7 @@ namespace MultiMediaManagement.Tests
         public void Dispose()
         {
             boxCloser.Stop();
+            dialogRunner.Stop();
             Udp.setMsgCode(MSG_CODE.MSG_NODEF);//定时器不再回调已关闭的窗体
             Frm.MainFrm_FormClosing(null, null);
             Pump(() => false, 400);
