@@ -8,6 +8,5 @@ namespace MultiMediaManagement
     {
         public UserFrm(UserInfo user) { }
     }
-    public class FrmUSBUpgrade : Form { }
     public class FrmVer : Form { }
 }
