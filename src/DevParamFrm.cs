@@ -18,7 +18,6 @@ namespace MultiMediaManagement
 
         private UdpClientInfo _client = null;
         private UpdateMainInfo _updateMain = null;
-        private MainFrm _mainFrm = null;
         private UdpSvr udp = null;
         private bool bDownload = false;//设置已发送，等待应答
         private byte[] buf = new byte[1024];
@@ -28,7 +27,6 @@ namespace MultiMediaManagement
             InitializeComponent();
             _client = client;
             _updateMain = updateMain;
-            _mainFrm = mainFrm;
             udp = udpsvr;
             numBright.Maximum = CommInfo.MAX_BACKLIGTH_VAL;
             numVol.Maximum = CommInfo.MAX_VOLUMN_VAL;
