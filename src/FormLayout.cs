@@ -4,7 +4,7 @@ using System.Windows.Forms;
 namespace MultiMediaManagement
 {
     /// <summary>
-    /// 窗体布局辅助：说明文字标签
+    /// 窗体辅助：说明文字标签，目录选择
     /// </summary>
     internal static class FormLayout
     {
@@ -16,6 +16,15 @@ namespace MultiMediaManagement
             label.Text = text;
             parent.Controls.Add(label);
             return label;
+        }
+
+        //用目录浏览对话框选择目录，结果写入文本框
+        public static void BrowseFolder(TextBox box)
+        {
+            FolderBrowserDialog dlg = new FolderBrowserDialog();
+            dlg.SelectedPath = box.Text;
+            if (dlg.ShowDialog() == DialogResult.OK)
+                box.Text = dlg.SelectedPath;
         }
     }
 }

@@ -60,10 +60,7 @@ namespace MultiMediaManagement
 
         private void btnDest_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
-            dlg.SelectedPath = txtDest.Text;
-            if (dlg.ShowDialog() == DialogResult.OK)
-                txtDest.Text = dlg.SelectedPath;
+            FormLayout.BrowseFolder(txtDest);
         }
 
         private void btnMake_Click(object sender, EventArgs e)

@@ -27,10 +27,7 @@ namespace MultiMediaManagement
 
         private void btnBrowse_Click(object sender, EventArgs e)
         {
-            FolderBrowserDialog dlg = new FolderBrowserDialog();
-            dlg.SelectedPath = txtFtpFolder.Text;
-            if (dlg.ShowDialog() == DialogResult.OK)
-                txtFtpFolder.Text = dlg.SelectedPath;
+            FormLayout.BrowseFolder(txtFtpFolder);
         }
 
         private void btnSave_Click(object sender, EventArgs e)
