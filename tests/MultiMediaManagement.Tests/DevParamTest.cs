@@ -14,11 +14,6 @@ namespace MultiMediaManagement.Tests
                 f => inside((DevParamFrm)f));
         }
 
-        private static string SentText(TestHelper t, int offset, int len)
-        {
-            return Encoding.UTF8.GetString(t.Sent, offset, len).TrimEnd('\0');
-        }
-
         [Fact]
         public void SettingIsAnsweredOrTimesOutAndASecondSendWaitsForIt()
         {
@@ -73,10 +68,10 @@ namespace MultiMediaManagement.Tests
                     TestHelper.Click(d, "btnSetParam_Click");
                     Assert.Equal(CommInfo.SET_PROPERTY_LEN, t.Sent[6]);
                     Assert.Equal((byte)MSG_CODE.MSG_PARAM, t.Sent[7]);
-                    Assert.Equal("EQ-2", SentText(t, 8, 32));
-                    Assert.Equal("127.0.0.3", SentText(t, 40, 15));
-                    Assert.Equal("255.255.255.0", SentText(t, 55, 15));
-                    Assert.Equal("10.9.0.53", SentText(t, 85, 15));
+                    Assert.Equal("EQ-2", t.SentText(8, 32));
+                    Assert.Equal("127.0.0.3", t.SentText(40, 15));
+                    Assert.Equal("255.255.255.0", t.SentText(55, 15));
+                    Assert.Equal("10.9.0.53", t.SentText(85, 15));
                     t.Answer("127.0.0.3", MSG_CODE.MSG_PARAM_RESP, 0);
                     Assert.True(TestHelper.Pump(() => t.Logged("EQ-2(电梯2号) 主机信息设置成功...") && !d.getDownloadFlag()));
 
@@ -101,9 +96,9 @@ namespace MultiMediaManagement.Tests
                     {
                         int at = 9 + (i - 1) * 10;
                         Assert.Equal(i, t.Sent[at]);
-                        Assert.Equal((i - 3).ToString(), SentText(t, at + 1, 3));
-                        Assert.Equal(("F" + i).Substring(0, Math.Min(3, ("F" + i).Length)), SentText(t, at + 4, 3));
-                        Assert.Equal(i % 2 == 0 ? "p" + i % 10 : "", SentText(t, at + 7, 3));
+                        Assert.Equal((i - 3).ToString(), t.SentText(at + 1, 3));
+                        Assert.Equal(("F" + i).Substring(0, Math.Min(3, ("F" + i).Length)), t.SentText(at + 4, 3));
+                        Assert.Equal(i % 2 == 0 ? "p" + i % 10 : "", t.SentText(at + 7, 3));
                     }
                     t.Answer("127.0.0.3", MSG_CODE.MSG_FLOOR_MAP_RESP, 0);
                     Assert.True(TestHelper.Pump(() => t.Logged("楼层信息设置成功...") && !d.getDownloadFlag()));

@@ -148,6 +148,12 @@ namespace MultiMediaManagement.Tests
         //UdpSvr 最后发送的数据帧，及正在处理的设备的地址（remoteIEP 也被接收线程改写）
         public byte[] Sent { get { return (byte[])Field(Udp, "sendbuf"); } }
 
+        //最后发送的数据帧中固定宽度的文本字段
+        public string SentText(int offset, int len)
+        {
+            return System.Text.Encoding.UTF8.GetString(Sent, offset, len).TrimEnd('\0');
+        }
+
         public string SentTo
         {
             get

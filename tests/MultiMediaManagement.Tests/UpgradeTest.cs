@@ -25,11 +25,6 @@ namespace MultiMediaManagement.Tests
                 row.Cells["colchkStatus"].Value = true;
         }
 
-        private static string SentText(TestHelper t, int offset, int len)
-        {
-            return Encoding.UTF8.GetString(t.Sent, offset, len).TrimEnd('\0');
-        }
-
         //升级请求：代码、文件类型、URL、文件名、用户、密码
         private static void AssertUpgradeRequest(TestHelper t, string ip, byte code, FTP_FILE_TYPE type, string url, string name)
         {
@@ -37,10 +32,10 @@ namespace MultiMediaManagement.Tests
             Assert.Equal(CommInfo.UPGRADE_REQ_LEN_1, t.Sent[6]);
             Assert.Equal(code, t.Sent[7]);
             Assert.Equal((byte)type, t.Sent[8]);
-            Assert.Equal(url, SentText(t, 9, CommInfo.FTP_URL_LEN));
-            Assert.Equal(name, SentText(t, 109, CommInfo.FTP_FILENAME_LEN));
-            Assert.Equal("ftpuser", SentText(t, 139, CommInfo.FTP_USER));
-            Assert.Equal("ftppwd", SentText(t, 149, CommInfo.FTP_PWD));
+            Assert.Equal(url, t.SentText(9, CommInfo.FTP_URL_LEN));
+            Assert.Equal(name, t.SentText(109, CommInfo.FTP_FILENAME_LEN));
+            Assert.Equal("ftpuser", t.SentText(139, CommInfo.FTP_USER));
+            Assert.Equal("ftppwd", t.SentText(149, CommInfo.FTP_PWD));
         }
 
         [Fact]
