@@ -367,6 +367,7 @@ namespace MultiMediaManagement
                         showstr += showtip;
                         listBoxLog.Items.Add(showstr);
                         udp.setMsgCode(MSG_CODE.MSG_NODEF);
+                        ((UdpClientInfo)msg.dev).bUpComply = true;
                         bUpdate = false;
                         udp.setDevice(null);
                         if (Check_UpgradeDevice())
@@ -807,18 +808,18 @@ namespace MultiMediaManagement
                 MessageBox.Show("没有选择需要升级内容!");
                 return;
             }
-            if (ftpserver.IPAddress.Trim().Length < 0)
+            if (ftpserver.IPAddress.Trim().Length <= 0)
             {
                 MessageBox.Show("ftp 服务器IP地址不正确!");
                 return;
             }
 
-            if (ftpserver.ftpSvrfolder.Trim().Length < 0)
+            if (ftpserver.ftpSvrfolder.Trim().Length <= 0)
             {
                 MessageBox.Show("ftp 服务器目录不正确!");
                 return;
             }
-            if ((ftpserver.ftppwd.Trim().Length < 0) || (ftpserver.ftpuser.Trim().Length < 0))
+            if ((ftpserver.ftppwd.Trim().Length <= 0) || (ftpserver.ftpuser.Trim().Length <= 0))
             {
                 MessageBox.Show("ftp 用户名或者密码不正确！");
                 return;
@@ -974,18 +975,18 @@ namespace MultiMediaManagement
                 MessageBox.Show("没有选择需要升级内容！");
                 return;
             }
-            if (ftpserver.IPAddress.Trim().Length < 0)
+            if (ftpserver.IPAddress.Trim().Length <= 0)
             {
                 MessageBox.Show("ftp 服务器IP地址不正确，IP=%s ！", ftpserver.IPAddress.Trim());
                 return;
             }
 
-            if (ftpserver.ftpSvrfolder.Trim().Length < 0)
+            if (ftpserver.ftpSvrfolder.Trim().Length <= 0)
             {
                 MessageBox.Show("ftp 服务器目录不正确！");
                 return;
             }
-            if ((ftpserver.ftppwd.Trim().Length < 0) || (ftpserver.ftpuser.Trim().Length < 0))
+            if ((ftpserver.ftppwd.Trim().Length <= 0) || (ftpserver.ftpuser.Trim().Length <= 0))
             {
                 MessageBox.Show("ftp 用户名或者密码不正确！");
                 return;
@@ -1231,6 +1232,7 @@ namespace MultiMediaManagement
             {
                 _devFrm = new DevParamFrm((UdpClientInfo)obj, new DevParamFrm.UpdateMainInfo(this.UpdateMain), this, udp);
             }
+            _devFrm.refreshclient((UdpClientInfo)obj);
             _devFrm.ShowDialog();
         }
 
@@ -1281,8 +1283,6 @@ namespace MultiMediaManagement
             int i = 0;
             int devidx = 0;
             object obj = null;
-            // Set before the busy checks, so the rolling-text reply is handled as part of a batch.
-            RoolResUpgrade = true;
             if (_devFrm != null)
             {
                 if (_devFrm.getDownloadFlag())
@@ -1321,6 +1321,8 @@ namespace MultiMediaManagement
             string strPrint = "设置滚动字幕";
             int len = 0;
             len = buildRollResInfo(resCfg.strRollText);
+            // Set only once the busy checks pass, so the rolling-text reply is handled as part of a batch.
+            RoolResUpgrade = true;
             udp.setDevice(obj);
             udp.setMsgCode(msg);
             udp.ProcessSendData(buf, len, strip);

@@ -47,12 +47,25 @@ namespace MultiMediaManagement.Tests
                     TestHelper.Click(d, "btnRollText_Click");
                     Assert.Contains("请输入滚动字幕！", t.Messages);
                     Assert.False(d.getDownloadFlag());
+
+                    //设置未应答时批量上传被拒绝，应答仍属于设置窗口
+                    TestHelper.Ctl<TextBox>(d, "txtRollText").Text = "欢迎";
+                    TestHelper.Click(d, "btnRollText_Click");
+                    TestHelper.Click(t.Frm, "btnOtherUpgrade_Click");
+                    Assert.Contains("主机参数更新中...", t.Messages);
+                    t.Answer("127.0.0.2", MSG_CODE.MSG_ROLLTXT_RESP, 0);
+                    Assert.True(TestHelper.Pump(() => t.Logged("滚动字幕资源设置成功...") && !d.getDownloadFlag()));
                 });
                 OpenSettings(t, 0, d =>
                 {
                     Assert.Equal(55, TestHelper.Ctl<NumericUpDown>(d, "numBright").Value);
                     Assert.Equal(7, TestHelper.Ctl<NumericUpDown>(d, "numVol").Value);
                 });
+                //已打开过设置窗口后，选中另一台设备再双击
+                t.Grid.ClearSelection();
+                t.Grid.Rows[1].Selected = true;
+                t.WithDialog(() => TestHelper.Click(t.Frm, "dtGrdViewDevices_DoubleClick"),
+                    f => Assert.Contains("电梯2号", TestHelper.Ctl<Label>(f, "lbDevInfo").Text));
             }
         }
 

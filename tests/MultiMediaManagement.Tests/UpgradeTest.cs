@@ -11,6 +11,7 @@ namespace MultiMediaManagement.Tests
         private static TestHelper TwoCheckedUnits(string name, FTP_FILE_TYPE type)
         {
             TestHelper t = new TestHelper();
+            ((FTPServerInfo)TestHelper.Field(t.Frm, "ftpserver")).ftpSvrfolder = t.Folder;
             SearchTest.SearchTwoUnits(t);
             List<FtpFlieInfo> files = (List<FtpFlieInfo>)TestHelper.Field(t.Frm, "UpgradeFilesList");
             files.Add(new FtpFlieInfo { strFileName = "a.mp4", type = FTP_FILE_TYPE.FFT_VIDEO });
@@ -57,6 +58,20 @@ namespace MultiMediaManagement.Tests
                 Assert.True(t.Logged("EQ-2(电梯2号) b.jpg 更新下载完成..."));
                 Assert.True(t.Logged("EQ-1(电梯1号) 资源更新下载完成..."));
                 Assert.False((bool)TestHelper.Field(t.Frm, "bUpdate"));
+            }
+        }
+
+        [Fact]
+        public void ResourceEndHandledBeforeTheReceiveThreadMarksTheUnitMovesTheBatchOn()
+        {
+            using (TestHelper t = TwoCheckedUnits("b.jpg", FTP_FILE_TYPE.FFT_PICTURE))
+            {
+                TestHelper.Click(t.Frm, "btnUpload_Click");
+                //界面线程先于接收线程处理 MSG_RES_UPDATA_END
+                GUIUpdateEventArgs end = new GUIUpdateEventArgs { _code = MSG_CODE.MSG_RES_UPDATA_END, dev = TestHelper.Field(t.Udp, "dev") };
+                t.Frm.UpdateMain(t.Udp, end);
+                Assert.Equal("127.0.0.3", t.SentTo);
+                AssertUpgradeRequest(t, "127.0.0.3", 0x61, FTP_FILE_TYPE.FFT_VIDEO, "ftp://127.0.0.1/videoes", "a.mp4");
             }
         }
 
