@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Text;
 using System.Windows.Forms;
 
 namespace MultiMediaManagement
@@ -58,6 +59,15 @@ namespace MultiMediaManagement
 
         private void btnOK_Click(object sender, EventArgs e)
         {
+            //文件名在升级请求中占30字节，更长的名字无法完整发送
+            foreach (ListViewItem item in lvFiles.Items)
+            {
+                if (item.Checked && Encoding.UTF8.GetByteCount(item.Text) > CommInfo.FTP_FILENAME_LEN)
+                {
+                    MessageBox.Show("文件名不能超过30个字节：" + item.Text);
+                    return;
+                }
+            }
             //UdpSvr 持有同一个列表对象
             _filelist.Clear();
             foreach (ListViewItem item in lvFiles.Items)

@@ -43,6 +43,16 @@ namespace MultiMediaManagement.Tests
                 Assert.Equal(FTP_FILE_TYPE.FFT_VIDEO, files[0].type);
                 Assert.Equal(FTP_FILE_TYPE.FFT_PICTURE, files[1].type);
                 Assert.Equal("欢迎光临", cfg.strRollText);
+
+                //文件名超过请求中的30字节时不接受
+                string longName = "电梯大厅宣传图片文件名称.jpg";
+                File.WriteAllText(Path.Combine(root, "pictures", longName), longName);
+                frm.initftpinfo(ftpserver, files, cfg);
+                foreach (ListViewItem item in lv.Items)
+                    item.Checked = item.Text == longName;
+                TestHelper.Click(frm, "btnOK_Click");
+                Assert.Contains("文件名不能超过30个字节：" + longName, t.Messages);
+                Assert.Equal(2, files.Count);
             }
         }
 
