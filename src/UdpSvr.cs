@@ -281,10 +281,12 @@ namespace MultiMediaManagement
                 {
                     if (getflag())
                     {
-                        byte[] bufr = udpclient.Receive(ref remoteIEP);
+                        //接收用自己的地址，remoteIEP 只供发送
+                        IPEndPoint remote_IEP = new IPEndPoint(IPAddress.Any, CommInfo.Port);
+                        byte[] bufr = udpclient.Receive(ref remote_IEP);
                         if (bufr != null)
                         {
-                            handleRecvData(bufr, remoteIEP);
+                            handleRecvData(bufr, remote_IEP);
                         }
                     }
                 }
@@ -302,6 +304,10 @@ namespace MultiMediaManagement
             if (udpclient != null)
             {
                 udpclient.Close();
+            }
+            if (udpTimer != null)
+            {
+                udpTimer.Dispose();
             }
 
         }
@@ -427,8 +433,8 @@ namespace MultiMediaManagement
         {
             if (msg == MSG_CODE.MSG_SEARCH)
             {
-                timerCnt++;
-                if (timerCnt >= CommInfo.MAX_TIMER_COUNT)
+                TimeoutVal();
+                if (getTimeoutVal() >= CommInfo.MAX_TIMER_COUNT)
                 {
                     GUIUpdateEventArgs arg = new GUIUpdateEventArgs();
                     msg = MSG_CODE.MSG_SEARCH_RESP;
@@ -440,8 +446,8 @@ namespace MultiMediaManagement
             || msg == MSG_CODE.MSG_SRN_OFF_MODE || msg == MSG_CODE.MSG_DEMO_MODE || msg == MSG_CODE.MSG_FLOOR_MODE
              || msg == MSG_CODE.MSG_SET_FLOOR_MAP)
             {
-                timerCnt++;
-                if (timerCnt >= CommInfo.MAX_CFG_TIMER_OUT)
+                TimeoutVal();
+                if (getTimeoutVal() >= CommInfo.MAX_CFG_TIMER_OUT)
                 {
                     MSG_CODE _coderes;
                     switch (msg)

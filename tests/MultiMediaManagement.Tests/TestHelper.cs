@@ -145,7 +145,7 @@ namespace MultiMediaManagement.Tests
             Udp.handleRecvData(Frame(code, payload), new IPEndPoint(IPAddress.Parse(ip), CommInfo.PeerPort));
         }
 
-        //UdpSvr 最后发送的数据帧，及正在处理的设备的地址（remoteIEP 也被接收线程改写）
+        //UdpSvr 最后发送的数据帧，及正在处理的设备的地址
         public byte[] Sent { get { return (byte[])Field(Udp, "sendbuf"); } }
 
         //最后发送的数据帧中固定宽度的文本字段
