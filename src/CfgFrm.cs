@@ -16,7 +16,7 @@ namespace MultiMediaManagement
             FTP_FILE_TYPE.FFT_PICTURE, FTP_FILE_TYPE.FFT_LOGO, FTP_FILE_TYPE.FFT_FLOORS, FTP_FILE_TYPE.FFT_DIRECTIONS };
         private static readonly string[] typeNames = { "应用程序", "视频", "图片", "LOGO", "楼层", "方向" };
 
-        private List<FtpFlieInfo> _filelist = null;
+        private List<FtpFileInfo> _filelist = null;
         private Config _cfg = null;
 
         public CfgFrm()
@@ -24,7 +24,7 @@ namespace MultiMediaManagement
             InitializeComponent();
         }
 
-        public void initftpinfo(FTPServerInfo ftpinfo, List<FtpFlieInfo> filelist, Config cfg)
+        public void initftpinfo(FTPServerInfo ftpinfo, List<FtpFileInfo> filelist, Config cfg)
         {
             _filelist = filelist;
             _cfg = cfg;
@@ -74,7 +74,7 @@ namespace MultiMediaManagement
             {
                 if (!item.Checked)
                     continue;
-                FtpFlieInfo info = new FtpFlieInfo();
+                FtpFileInfo info = new FtpFileInfo();
                 info.id = _filelist.Count;
                 info.strFileName = item.Text;
                 info.type = (FTP_FILE_TYPE)item.Tag;

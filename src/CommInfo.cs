@@ -55,7 +55,7 @@ namespace MultiMediaManagement
         public const string INI_SEC_BACKLIGHT = "BACKLIGHT";
         public const string INI_KEY_VAL = "Value";
         public const string INI_SEC_UI_VIDEO_SIZE = "UIVIDEOLAYOUT";
-        public const string INI_SEC_UI_PICTRUE_SIZE = "UIPICLAYOUT";
+        public const string INI_SEC_UI_PICTURE_SIZE = "UIPICLAYOUT";
         public const string INI_SEC_UI_LOGO_SIZE = "UILOGOLAYOUT";
         public const string INI_SEC_UI_FLOOR_SIZE = "UIFLOORLAYOUT";
         public const string INI_SEC_UI_DIRECT_SIZE = "UIDIRLAYOUT";
@@ -85,7 +85,7 @@ namespace MultiMediaManagement
         public const string INI_MULTMEDIA_FLOORS_FOLDER = "\\floors";
         public const string INI_MULTMEDIA_INI_FOLDER = "\\ini";
         public const string INI_MULTMEDIA_LOGO_FOLDER = "\\logo";
-        public const string INI_MULTMEIDA_CFG = "Config.ini";
+        public const string INI_MULTMEDIA_CFG = "Config.ini";
 
 
 
@@ -110,9 +110,9 @@ namespace MultiMediaManagement
         public const string INI_FILE_FOLDER = "\\Config";
         public const string USB_DEST_TMP_FOLDER = "\\USB";
 
-        public const int DEFAUT_FLOOR_CNT = 30;
+        public const int DEFAULT_FLOOR_CNT = 30;
         public const int MAX_SERVICE_FLOOR = 100;
-        public const int MAX_BACKLIGTH_VAL = 100;
-        public const int MAX_VOLUMN_VAL = 10;
+        public const int MAX_BACKLIGHT_VAL = 100;
+        public const int MAX_VOLUME_VAL = 10;
     }
 }

@@ -28,8 +28,8 @@ namespace MultiMediaManagement
             _client = client;
             _updateMain = updateMain;
             udp = udpsvr;
-            numBright.Maximum = CommInfo.MAX_BACKLIGTH_VAL;
-            numVol.Maximum = CommInfo.MAX_VOLUMN_VAL;
+            numBright.Maximum = CommInfo.MAX_BACKLIGHT_VAL;
+            numVol.Maximum = CommInfo.MAX_VOLUME_VAL;
         }
 
         public bool getDownloadFlag()
@@ -54,12 +54,12 @@ namespace MultiMediaManagement
             lbDevInfo.Text = "主机名称：" + client.strDevDesc + "    MAC地址：" + client.strMacAddr + "    设备ID：" + client.strEquipId
                 + "\nIP地址：" + client.strClientIP + "    软件版本：" + client.strVer;
             txtIP.Text = client.strClientIP;
-            txtMask.Text = client.strMushAddr;
+            txtMask.Text = client.strMaskAddr;
             txtGateway.Text = client.strGateway;
             txtDNS1.Text = client.strDNS1;
             txtDNS2.Text = client.strDNS2;
-            numBright.Value = Math.Max(0, Math.Min(CommInfo.MAX_BACKLIGTH_VAL, cfg.BackLight));
-            numVol.Value = (decimal)Math.Max(0, Math.Min(CommInfo.MAX_VOLUMN_VAL, Math.Round(cfg.fVoice * CommInfo.MAX_VOLUMN_VAL)));
+            numBright.Value = Math.Max(0, Math.Min(CommInfo.MAX_BACKLIGHT_VAL, cfg.BackLight));
+            numVol.Value = (decimal)Math.Max(0, Math.Min(CommInfo.MAX_VOLUME_VAL, Math.Round(cfg.fVoice * CommInfo.MAX_VOLUME_VAL)));
             numCop.Value = Math.Max(0, Math.Min(255, cfg.CopType));
             txtRollText.Text = cfg.strRollText;
             chkScrnSave.Checked = cfg.bScrnSave;
@@ -70,7 +70,7 @@ namespace MultiMediaManagement
             if (cfg.floormap == null)
             {
                 cfg.floormap = new ArrayList();
-                for (int i = 1; i <= CommInfo.DEFAUT_FLOOR_CNT; i++)
+                for (int i = 1; i <= CommInfo.DEFAULT_FLOOR_CNT; i++)
                 {
                     FloorMap floor = new FloorMap();
                     floor.setFloorParams(i, i.ToString(), i.ToString());
@@ -129,7 +129,7 @@ namespace MultiMediaManagement
                 PutText(boxes[i].Text, 33 + i * 15, 15);
             if (!SendCfg(MSG_CODE.MSG_PARAM, CommInfo.SET_PROPERTY_LEN))
                 return;
-            _client.strMushAddr = txtMask.Text.Trim();
+            _client.strMaskAddr = txtMask.Text.Trim();
             _client.strGateway = txtGateway.Text.Trim();
             _client.strDNS1 = txtDNS1.Text.Trim();
             _client.strDNS2 = txtDNS2.Text.Trim();
@@ -151,7 +151,7 @@ namespace MultiMediaManagement
         {
             if (!SendValue(MSG_CODE.MSG_VOL, (int)numVol.Value))
                 return;
-            _client._devCfg.fVoice = (float)numVol.Value / CommInfo.MAX_VOLUMN_VAL;
+            _client._devCfg.fVoice = (float)numVol.Value / CommInfo.MAX_VOLUME_VAL;
         }
 
         private void btnCop_Click(object sender, EventArgs e)

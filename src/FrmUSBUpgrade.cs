@@ -105,7 +105,7 @@ namespace MultiMediaManagement
                 lvFiles.Items[i].SubItems[2].Text = usbFiles[i].bStatus ? "完成" : "失败";
             }
             //平台不支持时返回 false，升级包仍然可用
-            MainFrm.AddSecurityControll2Folder(new DirectoryInfo(root));
+            MainFrm.AddSecurityControl2Folder(new DirectoryInfo(root));
             MessageBox.Show(failed == 0 ? "U盘升级包制作完成：" + root : "U盘升级包制作完成，" + failed + " 个文件复制失败！");
         }
 

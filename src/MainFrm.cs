@@ -21,7 +21,7 @@ namespace MultiMediaManagement
         private UdpSvr udp = null;
         ArrayList udpclientList = new ArrayList();
         FTPServerInfo ftpserver = new FTPServerInfo();
-        List<FtpFlieInfo> UpgradeFilesList = new List<FtpFlieInfo>();
+        List<FtpFileInfo> UpgradeFilesList = new List<FtpFileInfo>();
         private string appfolder = Environment.CurrentDirectory;
         /// <summary>
         /// Address the search is sent to: [NETWORK] SEARCH_IP in the ini, a site's LAN broadcast
@@ -45,7 +45,7 @@ namespace MultiMediaManagement
         /// <summary>
         /// True while a rolling-text batch started by btnOtherUpgrade is running.
         /// </summary>
-        private bool RoolResUpgrade = false;
+        private bool RollResUpgrade = false;
         FrmVer frmver = null;
 
          void InitToolTip()
@@ -582,14 +582,14 @@ namespace MultiMediaManagement
                         listBoxLog.Items.Add(showstr);
                         udp.setDevice(null);
                         // The same reply arrives for a single-unit change from the settings form
-                        // and for a batch started by btnOtherUpgrade. RoolResUpgrade tells them
+                        // and for a batch started by btnOtherUpgrade. RollResUpgrade tells them
                         // apart, and only the batch path chains to the next device.
-                        if (!RoolResUpgrade)
+                        if (!RollResUpgrade)
                             _devFrm.setDownloadFlag(false);
                         else
                         {
                             bUpdate = false;
-                            RoolResUpgrade = false;
+                            RollResUpgrade = false;
                             ((UdpClientInfo)msg.dev).bUpComply = true;
                             if (Check_UpgradeDevice())
                             {
@@ -642,7 +642,7 @@ namespace MultiMediaManagement
             listBoxLog.SelectedItem = listBoxLog.Items[listBoxLog.Items.Count - 1];
         }
 
-        private void UpgradeDTrowsUpgaredState(int rowidx,int cellidx,bool bval)
+        private void UpgradeDTrowsUpgradedState(int rowidx,int cellidx,bool bval)
         {
             dtGrdViewDevices.Rows[rowidx].Cells[cellidx].Value = UpgradeState(bval);
         }
@@ -839,7 +839,7 @@ namespace MultiMediaManagement
             FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
             // The earlier check that resourceCount is above zero ensures an application file
             // exists, so this loop always builds the request. Only the first such file is sent.
-            foreach (FtpFlieInfo info in UpgradeFilesList)
+            foreach (FtpFileInfo info in UpgradeFilesList)
             {
                 filename = info.strFileName;
                 type = info.type;
@@ -854,7 +854,7 @@ namespace MultiMediaManagement
             }
 
             udp.setMsgCode(msg);   
-            udp.setDeivceIdx(devidx);
+            udp.setDeviceIdx(devidx);
             // 152 is the length laid out by buildappandressendbuf.
             udp.ProcessSendData(buf, 152, strip);
             udp.resetTimeoutVal();
@@ -879,7 +879,7 @@ namespace MultiMediaManagement
         {
             int count = 0;
 
-            foreach (FtpFlieInfo info in UpgradeFilesList)
+            foreach (FtpFileInfo info in UpgradeFilesList)
             {
                 if (!bApp)
                 {
@@ -901,7 +901,7 @@ namespace MultiMediaManagement
             if (UpgradeFilesList.Count <= 0)
                 return;
             FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
-            foreach (FtpFlieInfo info in UpgradeFilesList)
+            foreach (FtpFileInfo info in UpgradeFilesList)
             {
                 type = info.type;
                 if (type == FTP_FILE_TYPE.FFT_APP)
@@ -916,7 +916,7 @@ namespace MultiMediaManagement
             if (UpgradeFilesList.Count <= 0)
                 return;
             FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
-            foreach (FtpFlieInfo info in UpgradeFilesList)
+            foreach (FtpFileInfo info in UpgradeFilesList)
             {
                 type = info.type;
                 if (type != FTP_FILE_TYPE.FFT_APP)
@@ -999,7 +999,7 @@ namespace MultiMediaManagement
                 return;
             }
             udp.resetResFileCount();
-            udp.setDeivceIdx(devidx);
+            udp.setDeviceIdx(devidx);
             resetResFilelistFlag();
             udp.setDevice(obj);
 
@@ -1008,7 +1008,7 @@ namespace MultiMediaManagement
             FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
             // Only the first non-application file is sent from here. The total from
             // getResourceCount(false) goes to udp through setResUpgradeFilesCount.
-            foreach (FtpFlieInfo info in UpgradeFilesList)
+            foreach (FtpFileInfo info in UpgradeFilesList)
             {
                 filename = info.strFileName;
                 type = info.type;
@@ -1124,7 +1124,7 @@ namespace MultiMediaManagement
         /// Grants Everyone and Users full control, inherited by subfolders and files. Returns true
         /// only if both rules were applied; any exception gives false.
         /// </summary>
-        public static bool AddSecurityControll2Folder(DirectoryInfo dir)
+        public static bool AddSecurityControl2Folder(DirectoryInfo dir)
         {
             try
             {
@@ -1200,7 +1200,7 @@ namespace MultiMediaManagement
             }
             // A change made from the settings form is a single-unit change, not part of a
             // rolling-text batch.
-            RoolResUpgrade = false;
+            RollResUpgrade = false;
             _devFrm.refreshclient((UdpClientInfo)obj);
             _devFrm.ShowDialog();
         }
@@ -1272,10 +1272,10 @@ namespace MultiMediaManagement
             // bytes are sent.
             Array.Clear(buf, 0, buf.Length);
             buf[0] = (int)MSG_CODE.MSG_ROLLTXT;
-            byte[] resname1 = System.Text.Encoding.UTF8.GetBytes(strRoll);
-            Array.Copy(resname1, 0, buf, 1, resname1.Length);
+            byte[] rolltext = System.Text.Encoding.UTF8.GetBytes(strRoll);
+            Array.Copy(rolltext, 0, buf, 1, rolltext.Length);
 
-            return resname1.Length + 1;
+            return rolltext.Length + 1;
         }
 
         private void btnOtherUpgrade_Click(object sender, EventArgs e)
@@ -1322,7 +1322,7 @@ namespace MultiMediaManagement
             int len = 0;
             len = buildRollResInfo(resCfg.strRollText);
             // Set only once the busy checks pass, so the rolling-text reply is handled as part of a batch.
-            RoolResUpgrade = true;
+            RollResUpgrade = true;
             udp.setDevice(obj);
             udp.setMsgCode(msg);
             udp.ProcessSendData(buf, len, strip);

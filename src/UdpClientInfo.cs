@@ -9,7 +9,7 @@ namespace MultiMediaManagement
         public int ClientPort;
         public string strMacAddr;
         public string strGateway;
-        public string strMushAddr;
+        public string strMaskAddr;
         public string strDevDesc;
         public string strDNS1;
         public string strDNS2;

@@ -41,7 +41,7 @@ namespace MultiMediaManagement
         int ResFileCount = 0;//需要下载的文件个数
         public string strUpdateFileName = "";
         byte[] ftpurl;//下载url
-        List<FtpFlieInfo> downloadfilelist;//
+        List<FtpFileInfo> downloadfilelist;//
         int deviceIdx = 0;//处理的操作的设备
         object dev = null;
 
@@ -49,11 +49,11 @@ namespace MultiMediaManagement
         byte[] ftppwd;
         string strremoteIP;
         //udpSvr
-        public UdpSvr(Form _parentFrm, ArrayList alist, List<FtpFlieInfo> _curlist, UpdateMainInfo _GUIUpadateHandler, FTPServerInfo ftpsvrinfo)
+        public UdpSvr(Form _parentFrm, ArrayList alist, List<FtpFileInfo> _curlist, UpdateMainInfo _GUIUpdateHandler, FTPServerInfo ftpsvrinfo)
         {
             _mainFrm = _parentFrm;
             clientLst = alist;
-            _updateMain = _GUIUpadateHandler;
+            _updateMain = _GUIUpdateHandler;
             ftpserver = ftpsvrinfo;
             downloadfilelist = _curlist;
 
@@ -69,14 +69,14 @@ namespace MultiMediaManagement
             dev = _dev;
         }
 
-        public void setDeivceIdx(int idx) { deviceIdx = idx; }
+        public void setDeviceIdx(int idx) { deviceIdx = idx; }
 
         public void setResUpgradeFilesCount(int count)
         {
             ResFileCount = count;
         }
 
-        public void setdownloadfileslist(List<FtpFlieInfo> _curList)
+        public void setdownloadfileslist(List<FtpFileInfo> _curList)
         {
             downloadfilelist = _curList;
         }
@@ -116,7 +116,7 @@ namespace MultiMediaManagement
             //启动定时器
             if (udpTimer == null)
             {
-                this.udpTimer = new System.Threading.Timer(new System.Threading.TimerCallback(TimeroutCallback), null, 0, timerperiod);//
+                this.udpTimer = new System.Threading.Timer(new System.Threading.TimerCallback(TimeoutCallback), null, 0, timerperiod);//
             }
         }
 
@@ -174,7 +174,7 @@ namespace MultiMediaManagement
             return strremoteIP;
         }
 
-        public void setftpdownloadfilelist(List<FtpFlieInfo> filelist)
+        public void setftpdownloadfilelist(List<FtpFileInfo> filelist)
         {
             downloadfilelist = filelist;
         }
@@ -415,7 +415,7 @@ namespace MultiMediaManagement
         }
 
         //增加计数
-        public void TimeoutVal()
+        public void incTimeoutVal()
         {
             lock (lckobj)
             {
@@ -429,11 +429,11 @@ namespace MultiMediaManagement
         /// </summary>
         /// <param name="state"></param>
         /// //每次执行特定的操作类型，执行完成就重置cnt
-        private void TimeroutCallback(object state)
+        private void TimeoutCallback(object state)
         {
             if (msg == MSG_CODE.MSG_SEARCH)
             {
-                TimeoutVal();
+                incTimeoutVal();
                 if (getTimeoutVal() >= CommInfo.MAX_TIMER_COUNT)
                 {
                     GUIUpdateEventArgs arg = new GUIUpdateEventArgs();
@@ -446,7 +446,7 @@ namespace MultiMediaManagement
             || msg == MSG_CODE.MSG_SRN_OFF_MODE || msg == MSG_CODE.MSG_DEMO_MODE || msg == MSG_CODE.MSG_FLOOR_MODE
              || msg == MSG_CODE.MSG_SET_FLOOR_MAP)
             {
-                TimeoutVal();
+                incTimeoutVal();
                 if (getTimeoutVal() >= CommInfo.MAX_CFG_TIMER_OUT)
                 {
                     MSG_CODE _coderes;
@@ -490,7 +490,7 @@ namespace MultiMediaManagement
             //超时设为300秒，无法升级就重新发起
             if (msg == MSG_CODE.MSG_APP_UPDATA || msg == MSG_CODE.MSG_RES_UPDATA)
             {
-                TimeoutVal();
+                incTimeoutVal();
                 if (getTimeoutVal() >= CommInfo.MAX_WAIT_TIMEOUT)
                 {
                     MSG_CODE _coderes;
@@ -551,7 +551,7 @@ namespace MultiMediaManagement
             if (data.Length < 44)
                 return;
             UdpClientInfo udpinfo = new UdpClientInfo();
-            int lenght = GetMessageLen(data);
+            int length = GetMessageLen(data);
             //client IP地址是对端地址
             udpinfo.strClientIP = IP;
             //获取mac地址
@@ -569,12 +569,12 @@ namespace MultiMediaManagement
             byte[] strgateway = new byte[16];
             byte[] strdns1 = new byte[16];
             byte[] strdns2 = new byte[16];
-            byte[] strbuf0 = new byte[33];
+            byte[] strequipid = new byte[33];
             byte[] strVer = new byte[11];
             //设备描述30 bytes
             Array.Copy(data, 14, devdesc, 0, 30);
             udpinfo.strDevDesc = Encoding.UTF8.GetString(devdesc, 0, getbufleng(devdesc));
-            if (lenght <= CommInfo.SEARCH_DEV_RES_LEN || data.Length < 120)
+            if (length <= CommInfo.SEARCH_DEV_RES_LEN || data.Length < 120)
             {
                 udpinfo.bUpgrade = false;
                 udpinfo.bAppUpgrade = false;
@@ -586,7 +586,7 @@ namespace MultiMediaManagement
             Array.Copy(data, 44, strip, 0, 15);
             udpinfo.strClientIP = Encoding.UTF8.GetString(strip, 0, getbufleng(strip));
             Array.Copy(data, 59, strmask, 0, 15);
-            udpinfo.strMushAddr = Encoding.UTF8.GetString(strmask, 0, getbufleng(strmask));
+            udpinfo.strMaskAddr = Encoding.UTF8.GetString(strmask, 0, getbufleng(strmask));
             Array.Copy(data, 74, strgateway, 0, 15);
             udpinfo.strGateway = Encoding.UTF8.GetString(strgateway, 0, getbufleng(strgateway));
             Array.Copy(data, 89, strdns1, 0, 15);
@@ -595,10 +595,10 @@ namespace MultiMediaManagement
             udpinfo.strDNS2 = Encoding.UTF8.GetString(strdns2, 0, getbufleng(strdns2));
             udpinfo.bStaticIP = (data[119] > 0) ? true : false;
             //添加设备编号
-            if (lenght == CommInfo.SEARCH_MSG_RESP_LEN_2 && data.Length >= 162)
+            if (length == CommInfo.SEARCH_MSG_RESP_LEN_2 && data.Length >= 162)
             {
-                Array.Copy(data, 120, strbuf0, 0, 32);
-                udpinfo.strEquipId = Encoding.UTF8.GetString(strbuf0, 0, getbufleng(strbuf0));
+                Array.Copy(data, 120, strequipid, 0, 32);
+                udpinfo.strEquipId = Encoding.UTF8.GetString(strequipid, 0, getbufleng(strequipid));
                 Array.Copy(data, 152, strVer, 0, 10);
                 udpinfo.strVer = Encoding.UTF8.GetString(strVer, 0, getbufleng(strVer));
             }
@@ -623,7 +623,7 @@ namespace MultiMediaManagement
         /// <summary>
         /// 处理资源升级系统应答消息
         /// </summary>
-        public void handleResUpdata(byte[] data, string strRemoteIP, bool bfisrt = false)
+        public void handleResUpdata(byte[] data, string strRemoteIP, bool bFirst = false)
         {
             int err = 0;
             if (data != null && data.Length > 8)
@@ -631,7 +631,7 @@ namespace MultiMediaManagement
                 err = data[8];
             }
 
-            if (!bfisrt)
+            if (!bFirst)
             {
                 foreach (var item in downloadfilelist)
                 {

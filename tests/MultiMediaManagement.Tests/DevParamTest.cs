@@ -94,8 +94,8 @@ namespace MultiMediaManagement.Tests
                     Assert.False(d.getDownloadFlag());
 
                     DataGridView floors = TestHelper.Ctl<DataGridView>(d, "dgvFloors");
-                    Assert.Equal("30", floors.Rows[CommInfo.DEFAUT_FLOOR_CNT - 1].Cells[0].Value);
-                    Assert.True(floors.Rows[CommInfo.DEFAUT_FLOOR_CNT].IsNewRow);
+                    Assert.Equal("30", floors.Rows[CommInfo.DEFAULT_FLOOR_CNT - 1].Cells[0].Value);
+                    Assert.True(floors.Rows[CommInfo.DEFAULT_FLOOR_CNT].IsNewRow);
                     floors.Rows.Clear();
                     for (int i = 1; i <= CommInfo.MAX_SERVICE_FLOOR; i++)
                         floors.Rows.Add(i.ToString(), (i - 3).ToString(), "F" + i, i % 2 == 0 ? "p" + i % 10 : "");

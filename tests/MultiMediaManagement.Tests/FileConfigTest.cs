@@ -13,7 +13,7 @@ namespace MultiMediaManagement.Tests
             using (TestHelper t = new TestHelper())
             {
                 FTPServerInfo ftpserver = (FTPServerInfo)TestHelper.Field(t.Frm, "ftpserver");
-                List<FtpFlieInfo> files = (List<FtpFlieInfo>)TestHelper.Field(t.Frm, "UpgradeFilesList");
+                List<FtpFileInfo> files = (List<FtpFileInfo>)TestHelper.Field(t.Frm, "UpgradeFilesList");
                 Config cfg = (Config)TestHelper.Field(t.Frm, "resCfg");
                 string root = Path.Combine(t.Folder, "ftp");
                 foreach (string f in new[] { "app/x.img", "videoes/a.mp4", "pictures/b.jpg", "ini/c.ini" })
@@ -28,7 +28,7 @@ namespace MultiMediaManagement.Tests
                 Assert.Empty(TestHelper.Ctl<ListView>(frm, "lvFiles").Items);
 
                 ftpserver.ftpSvrfolder = root;
-                files.Add(new FtpFlieInfo { strFileName = "b.jpg", type = FTP_FILE_TYPE.FFT_PICTURE });
+                files.Add(new FtpFileInfo { strFileName = "b.jpg", type = FTP_FILE_TYPE.FFT_PICTURE });
                 frm.initftpinfo(ftpserver, files, cfg);
                 ListView lv = TestHelper.Ctl<ListView>(frm, "lvFiles");
                 Assert.Equal(new[] { "x.img", "a.mp4", "b.jpg" }, new List<ListViewItem>(Cast(lv.Items)).ConvertAll(i => i.Text));

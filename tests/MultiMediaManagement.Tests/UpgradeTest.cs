@@ -13,9 +13,9 @@ namespace MultiMediaManagement.Tests
             TestHelper t = new TestHelper();
             ((FTPServerInfo)TestHelper.Field(t.Frm, "ftpserver")).ftpSvrfolder = t.Folder;
             SearchTest.SearchTwoUnits(t);
-            List<FtpFlieInfo> files = (List<FtpFlieInfo>)TestHelper.Field(t.Frm, "UpgradeFilesList");
-            files.Add(new FtpFlieInfo { strFileName = "a.mp4", type = FTP_FILE_TYPE.FFT_VIDEO });
-            files.Add(new FtpFlieInfo { strFileName = name, type = type });
+            List<FtpFileInfo> files = (List<FtpFileInfo>)TestHelper.Field(t.Frm, "UpgradeFilesList");
+            files.Add(new FtpFileInfo { strFileName = "a.mp4", type = FTP_FILE_TYPE.FFT_VIDEO });
+            files.Add(new FtpFileInfo { strFileName = name, type = type });
             CheckAll(t);
             return t;
         }

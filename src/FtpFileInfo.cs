@@ -1,6 +1,6 @@
 namespace MultiMediaManagement
 {
-    public class FtpFlieInfo
+    public class FtpFileInfo
     {
         public int id;
         public string strFileName;
