@@ -179,8 +179,7 @@ namespace MultiMediaManagement
             {
                 if ((bool)dr.Cells["colchkStatus"].Value == true)
                 {
-                    object obj = (object)dr.Tag;
-                    if (!((UdpClientInfo)obj).bUpComply)
+                    if (!((UdpClientInfo)dr.Tag).bUpComply)
                         return true;
                 }
                 else
@@ -688,7 +687,7 @@ namespace MultiMediaManagement
         private int buildsendbuf(ref byte[] buf)
         {
             int offset = 0;
-            buf[offset++] = (int)(MSG_CODE.MSG_SEARCH);
+            buf[offset++] = (byte)MSG_CODE.MSG_SEARCH;
             return offset;
         }
 
@@ -751,7 +750,7 @@ namespace MultiMediaManagement
                 if ((bool)dr.Cells["colchkStatus"].Value == true)
                 {
                     idx = dtGrdViewDevices.Rows.IndexOf(dr);
-                    obj = (object)dr.Tag;
+                    obj = dr.Tag;
                     if(!((UdpClientInfo)obj).bUpComply)
                     return dr.Cells["colIP"].Value.ToString();
                 }
@@ -848,7 +847,6 @@ namespace MultiMediaManagement
                     msg = MSG_CODE.MSG_APP_UPDATA;
                     buildappandressendbuf(msg, info.type, info.strFileName);
                     info.ftp_status = FTP_STATUS.FTP_RUNNING;
-                    filename = info.strFileName;
                     break;
                 }
             }
@@ -900,11 +898,9 @@ namespace MultiMediaManagement
         {
             if (UpgradeFilesList.Count <= 0)
                 return;
-            FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
             foreach (FtpFileInfo info in UpgradeFilesList)
             {
-                type = info.type;
-                if (type == FTP_FILE_TYPE.FFT_APP)
+                if (info.type == FTP_FILE_TYPE.FFT_APP)
                 {
                     info.ftp_status = FTP_STATUS.FTP_IDLE;                  
                 }
@@ -915,11 +911,9 @@ namespace MultiMediaManagement
         {
             if (UpgradeFilesList.Count <= 0)
                 return;
-            FTP_FILE_TYPE type = FTP_FILE_TYPE.FFT_APP;
             foreach (FtpFileInfo info in UpgradeFilesList)
             {
-                type = info.type;
-                if (type != FTP_FILE_TYPE.FFT_APP)
+                if (info.type != FTP_FILE_TYPE.FFT_APP)
                 {
                     info.ftp_status = FTP_STATUS.FTP_IDLE;
                 }
@@ -1019,7 +1013,6 @@ namespace MultiMediaManagement
                     buildappandressendbuf(msg, info.type, info.strFileName);
                     info.ftp_status = FTP_STATUS.FTP_RUNNING;
                    
-                    filename = info.strFileName;
                     break;
                 }
             }
@@ -1107,7 +1100,7 @@ namespace MultiMediaManagement
         private void btn_send_Click(object sender, EventArgs e)
         {
 
-            string strip = txt_Peer_IP.Text.ToString();
+            string strip = txt_Peer_IP.Text;
             // A local 200-byte buffer, so the shared buf is left untouched.
             byte[] buf = new byte[200];
             int offset = buildsendbuf(ref buf);
@@ -1186,8 +1179,7 @@ namespace MultiMediaManagement
             {
                 return;
             }
-            object obj = null;
-            obj = (object)dtGrdViewDevices.Rows[idx].Tag;
+            object obj = dtGrdViewDevices.Rows[idx].Tag;
             if (obj == null)
             {
                 return;
@@ -1221,7 +1213,7 @@ namespace MultiMediaManagement
             object obj = null;
             foreach (DataGridViewRow dr in dtGrdViewDevices.SelectedRows)
             {
-                obj = (object)dr.Tag;
+                obj = dr.Tag;
             }
             if (obj == null)
             {
@@ -1271,7 +1263,7 @@ namespace MultiMediaManagement
             // Zeroing keeps a longer earlier message from trailing after the text, though only len
             // bytes are sent.
             Array.Clear(buf, 0, buf.Length);
-            buf[0] = (int)MSG_CODE.MSG_ROLLTXT;
+            buf[0] = (byte)MSG_CODE.MSG_ROLLTXT;
             byte[] rolltext = System.Text.Encoding.UTF8.GetBytes(strRoll);
             Array.Copy(rolltext, 0, buf, 1, rolltext.Length);
 
@@ -1280,7 +1272,6 @@ namespace MultiMediaManagement
 
         private void btnOtherUpgrade_Click(object sender, EventArgs e)
         {
-            int i = 0;
             int devidx = 0;
             object obj = null;
             if (_devFrm != null)
@@ -1319,14 +1310,12 @@ namespace MultiMediaManagement
 
             MSG_CODE msg = MSG_CODE.MSG_ROLLTXT;
             string strPrint = "设置滚动字幕";
-            int len = 0;
-            len = buildRollResInfo(resCfg.strRollText);
+            int len = buildRollResInfo(resCfg.strRollText);
             // Set only once the busy checks pass, so the rolling-text reply is handled as part of a batch.
             RollResUpgrade = true;
             udp.setDevice(obj);
             udp.setMsgCode(msg);
             udp.ProcessSendData(buf, len, strip);
-            udp.resetTimeoutVal();
             udp.resetTimeoutVal();
             //发送启动更新
             GUIUpdateEventArgs e1 = new GUIUpdateEventArgs();

@@ -195,18 +195,13 @@ namespace MultiMediaManagement
         /// <param name="data"></param>
         public void handleRecvData(byte[] data, IPEndPoint IPEP)
         {
-            int len = 0;
-            byte command = 0;
-
             // 解析数据
             if (data == null || data.Length < 8)
                 return;
             if (data[0] == CommInfo.HEADER_FLAG_1 && data[1] == CommInfo.HEADER_FLAG_2)
             {
 
-                len = (data[3] << 24) + (data[4] << 16) + (data[5] << 8) + data[6];
-                command = data[7];
-                MSG_CODE _rescode = (MSG_CODE)command;
+                MSG_CODE _rescode = (MSG_CODE)data[7];
                 //应该src相应code
                 switch (_rescode)
                 {
@@ -436,7 +431,6 @@ namespace MultiMediaManagement
                 incTimeoutVal();
                 if (getTimeoutVal() >= CommInfo.MAX_TIMER_COUNT)
                 {
-                    GUIUpdateEventArgs arg = new GUIUpdateEventArgs();
                     msg = MSG_CODE.MSG_SEARCH_RESP;
                     updateData(msg, "", FTP_STATUS.FTP_OK,FTP_FILE_TYPE.FFT_CFG);
                     timerCnt = 0;
@@ -495,7 +489,6 @@ namespace MultiMediaManagement
                 {
                     MSG_CODE _coderes;
                     string strfilename = "";
-                    GUIUpdateEventArgs arg = new GUIUpdateEventArgs();
                     if (msg == MSG_CODE.MSG_APP_UPDATA)
                     {
                         _coderes = MSG_CODE.MSG_APP_UPDATA_RESP;
@@ -520,7 +513,7 @@ namespace MultiMediaManagement
             int indx = 0;
             for (int i = 0; i < buf.Length; i++)
             {
-                if (buf[i] == (byte)0)
+                if (buf[i] == 0)
                 {
                     break;
                 }
@@ -536,9 +529,7 @@ namespace MultiMediaManagement
         /// <returns></returns>
         private int GetMessageLen(byte[] data)
         {
-            int len = 0;
-            len = (data[3] << 24) + (data[4] << 16) + (data[5] << 8) + data[6];
-            return len;
+            return (data[3] << 24) + (data[4] << 16) + (data[5] << 8) + data[6];
         }
 
         /// <summary>
@@ -593,7 +584,7 @@ namespace MultiMediaManagement
             udpinfo.strDNS1 = Encoding.UTF8.GetString(strdns1, 0, getbufleng(strdns1));
             Array.Copy(data, 104, strdns2, 0, 15);
             udpinfo.strDNS2 = Encoding.UTF8.GetString(strdns2, 0, getbufleng(strdns2));
-            udpinfo.bStaticIP = (data[119] > 0) ? true : false;
+            udpinfo.bStaticIP = data[119] > 0;
             //添加设备编号
             if (length == CommInfo.SEARCH_MSG_RESP_LEN_2 && data.Length >= 162)
             {
