@@ -84,8 +84,8 @@ namespace MultiMediaManagement
         {
             string filepath = appfolder + @"\Config\FTP_SERVER_INFO.ini";
             IniFileReader iniFile = new IniFileReader();
-            user.strUser = iniFile.ReadIniFile("USERINFO", "UserName", "", filepath, 400);
-            user.strPwd = iniFile.ReadIniFile("USERINFO", "Password", "", filepath, 400);
+            user.strUser = iniFile.ReadIniFile(CommInfo.INI_USER_SEC, CommInfo.INI_USER_KEY, "", filepath, CommInfo.INI_DATA_LEN);
+            user.strPwd = iniFile.ReadIniFile(CommInfo.INI_USER_SEC, CommInfo.INI_PWD_KEY, "", filepath, CommInfo.INI_DATA_LEN);
         }
 
         public bool getLoginFlag()
@@ -160,12 +160,12 @@ namespace MultiMediaManagement
             }
 
             IniFileReader iniFile = new IniFileReader();
-            ftpserver.ftpSvrfolder = iniFile.ReadIniFile("FTP_SERVER", "FTP_SVR_FOLDER", "", filepath, 400);
-            ftpserver.IPAddress = iniFile.ReadIniFile("FTP_SERVER", "FTP_IP", "", filepath, 400);
-            ftpserver.ftpuser = iniFile.ReadIniFile("FTP_SERVER", "FTP_USER", "", filepath, 400);
-            ftpserver.ftppwd = iniFile.ReadIniFile("FTP_SERVER", "FTP_PWD", "", filepath, 400);
+            ftpserver.ftpSvrfolder = iniFile.ReadIniFile(CommInfo.INI_FTP_SECTION, CommInfo.INI_FTP_FOLDER_KEY, "", filepath, CommInfo.INI_DATA_LEN);
+            ftpserver.IPAddress = iniFile.ReadIniFile(CommInfo.INI_FTP_SECTION, CommInfo.INI_FTP_IP_KEY, "", filepath, CommInfo.INI_DATA_LEN);
+            ftpserver.ftpuser = iniFile.ReadIniFile(CommInfo.INI_FTP_SECTION, CommInfo.INI_FTP_USER_KEY, "", filepath, CommInfo.INI_DATA_LEN);
+            ftpserver.ftppwd = iniFile.ReadIniFile(CommInfo.INI_FTP_SECTION, CommInfo.INI_FTP_PWD_KEY, "", filepath, CommInfo.INI_DATA_LEN);
             ftpserver.setuserinfo();
-            strSearchIP = iniFile.ReadIniFile("NETWORK", "SEARCH_IP", CommInfo.BROADCAST_IP, filepath, 400);
+            strSearchIP = iniFile.ReadIniFile("NETWORK", "SEARCH_IP", CommInfo.BROADCAST_IP, filepath, CommInfo.INI_DATA_LEN);
         }
 
         /// <summary>
@@ -652,8 +652,8 @@ namespace MultiMediaManagement
         private string UpgradeState(bool bUpgrade)
         {
             if (bUpgrade)
-                return "已升级";
-            return "未升级";
+                return CommInfo.UPGRADE_NOTE;
+            return CommInfo.NO_UPGRADE_NOTE;
         }
         /// <summary>
         /// Rebuilds the grid from udpclientList. Every row starts unchecked, which keeps the (bool)
@@ -711,9 +711,9 @@ namespace MultiMediaManagement
             Array.Copy(strfileName, 0, buf, 102, strfileName.Length);
             Array.Copy(ftpserver.user, 0, buf, 132, ftpserver.user.Length);
             Array.Copy(ftpserver.pwd, 0, buf, 142, ftpserver.pwd.Length);
-            // Callers ignore this value and pass 152 to ProcessSendData themselves, so that
-            // literal has to change together with this layout.
-            return 102 + 50;
+            // Callers ignore this value and pass CommInfo.UPGRADE_REQ_LEN_1 to ProcessSendData
+            // themselves.
+            return CommInfo.UPGRADE_REQ_LEN_1;
         }       
         
         private void btnConfig_Click(object sender, EventArgs e)
@@ -853,8 +853,7 @@ namespace MultiMediaManagement
 
             udp.setMsgCode(msg);   
             udp.setDeviceIdx(devidx);
-            // 152 is the length laid out by buildappandressendbuf.
-            udp.ProcessSendData(buf, 152, strip);
+            udp.ProcessSendData(buf, CommInfo.UPGRADE_REQ_LEN_1, strip);
             udp.resetTimeoutVal();
             udp.setDevice(obj);
             //发送启动更新
@@ -925,7 +924,7 @@ namespace MultiMediaManagement
             buildappandressendbuf(MSG_CODE.MSG_RES_UPDATA, FTP_FILE_TYPE.FFT_PICTURE, @"1.jpg");
             udp.setResUpgradeFilesCount(1);
             udp.setMsgCode(MSG_CODE.MSG_RES_UPDATA);
-            udp.ProcessSendData(buf, 152, strip);
+            udp.ProcessSendData(buf, CommInfo.UPGRADE_REQ_LEN_1, strip);
         }
         private void btnUpload_Click(object sender, EventArgs e)
         {
@@ -1019,7 +1018,7 @@ namespace MultiMediaManagement
             udp.strUpdateFileName = filename;
             udp.setResUpgradeFilesCount(resourceCount);
             udp.setMsgCode(msg);
-            udp.ProcessSendData(buf, 152, strip);
+            udp.ProcessSendData(buf, CommInfo.UPGRADE_REQ_LEN_1, strip);
             udp.resetTimeoutVal();
             
             //发送启动更新

@@ -646,14 +646,14 @@ namespace MultiMediaManagement
                 {
                     strUpdateFileName = item.strFileName;
                     byte[] filename = Encoding.UTF8.GetBytes(item.strFileName);
-                    buf[0] = 0x61;//资源升级标志
+                    buf[0] = (byte)MSG_CODE.MSG_RES_UPDATA;
                     buf[1] = (byte)(item.type);
                     setFtpInfo(ftpserver.getFtpUrl(item.type));
                     Array.Copy(ftpurl, 0, buf, 2, ftpurl.Length);
                     Array.Copy(filename, 0, buf, 2 + CommInfo.FTP_URL_LEN, filename.Length);
                     Array.Copy(ftpserver.user, 0, buf, 2 + CommInfo.FTP_URL_LEN + CommInfo.FTP_FILENAME_LEN, ftpserver.user.Length);
                     Array.Copy(ftpserver.pwd, 0, buf, 2 + CommInfo.FTP_URL_LEN + CommInfo.FTP_FILENAME_LEN + CommInfo.FTP_USER, ftpserver.pwd.Length);
-                    ProcessSendData(buf, 152, strRemoteIP);
+                    ProcessSendData(buf, CommInfo.UPGRADE_REQ_LEN_1, strRemoteIP);
                     item.ftp_status = FTP_STATUS.FTP_RUNNING;
                     updateData(MSG_CODE.MSG_RES_UPDATA, item.strFileName, item.getFtpStatus(), item.type);
                     //退出
@@ -665,7 +665,7 @@ namespace MultiMediaManagement
             {
                 //全部下载完成
                 // 资源升级完成,发起重启命令
-                buf[0] = 0x80;
+                buf[0] = (byte)MSG_CODE.MSG_RES_UPDATA_END;
                 msg = MSG_CODE.MSG_RES_UPDATA_END;
                 ProcessSendData(buf, 1, strRemoteIP);
                 //处理完最终回发出去才算升级完
