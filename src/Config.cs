@@ -17,7 +17,7 @@ namespace MultiMediaManagement
         public float fVoice;//初始音量
 
         /// <summary>
-        /// Untyped list; the shown code does not enforce which element type it holds.
+        /// Untyped list; nothing enforces which element type it holds.
         /// </summary>
         public ArrayList floormap;//户型列表 
         public ArrayList RSLList;//IO测试列表
