@@ -668,7 +668,7 @@ namespace MultiMediaManagement
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "多媒体管理系统";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.MainFrm_FormClosing);
-            this.Load += new System.EventHandler(this.Form1_Load);
+            this.Load += new System.EventHandler(this.MainFrm_Load);
             this.Shown += new System.EventHandler(this.MainFrm_Shown);
             this.pnl_test.ResumeLayout(false);
             this.pnl_test.PerformLayout();

@@ -201,7 +201,7 @@ namespace MultiMediaManagement
                     dev.bUpComply = false;
              }
         }
-        private void Form1_Load(object sender, EventArgs e)
+        private void MainFrm_Load(object sender, EventArgs e)
         {
         }
 
